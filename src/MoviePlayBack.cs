@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class MoviePlayBack : MonoBehaviour {
+
+public MovieTexture movTexture;
+	void Start () {
+		// The movie is assigned to the RawImage on this object, which must have one.
+		GetComponent<UnityEngine.UI.RawImage> ().texture = movTexture as MovieTexture;
+		movTexture.Play ();
+		movTexture.loop = true;
+		
+	}
+}
