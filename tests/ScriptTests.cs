@@ -74,4 +74,14 @@ public class ScriptTests {
 		Run(walker, 50);
 		Assert.Equal(target.position, walker.transform.position);
 	}
+
+	[Fact]
+	public void ExitQuitsTheApplication() {
+		bool quit = false;
+		System.Action onQuit = () => quit = true;
+		Application.quitting += onQuit;
+		new GameObject("menu").AddComponent<Exit>().exitApp();
+		Application.quitting -= onQuit;
+		Assert.True(quit);
+	}
 }
